@@ -4,12 +4,22 @@ using System.Runtime.InteropServices;
 namespace Minoza.TELRIVAN.MochaNET
 {
     /// <summary>
-    /// Receives window messages for m_pMochaNET. This class never assigns that field, so it must be
-    /// set before the first message arrives.
+    /// Receives window messages for m_pMochaNET, which the constructor assigns before it creates
+    /// the window's handle.
     /// </summary>
     public class CMochaNETWnd : System.Windows.Forms.NativeWindow, System.IDisposable
     {
         protected CMochaNET m_pMochaNET;
+
+        public CMochaNETWnd(CMochaNET pMochaNET)
+        {
+            m_pMochaNET = pMochaNET;
+
+            // Mono's Windows Forms needs a caption to create the handle; an empty one will do.
+            System.Windows.Forms.CreateParams cp = new System.Windows.Forms.CreateParams();
+            cp.Caption = "";
+            CreateHandle(cp);
+        }
 
         protected override void WndProc(ref System.Windows.Forms.Message msg)
         {

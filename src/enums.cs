@@ -197,13 +197,6 @@ namespace Minoza.TELRIVAN.MochaNET
     {
         PRM_BACKLIGHT_HOLD = 0
     }
-    public enum MochaMeteringMode : ushort
-    {
-        PRM_METER_CENTERSPOT = 1,   // Method weighted with specified position
-        PRM_METER_ESP = 2,          // ESP
-        PRM_METER_MSPOT = 3,        // Spot
-        PRM_METER_CENTER = 4        // Center
-    }
     public enum MochaLensResetMode : ushort
     {
         PRM_LENSRESET_OFF = 0,

@@ -1,0 +1,77 @@
+// Stand-in for the native camera library and its cameras, which can't be had here: the library's
+// functions that the wrapper calls on a CMocha. See README.md.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Minoza.TELRIVAN.MochaNET
+{
+    internal static unsafe class Module1
+    {
+        const UInt32 WM_USER = 0x400;
+        public const UInt32 EVENT_DEVICE_ADD = WM_USER + 1;
+        public const UInt32 EVENT_DEVICE_REMOVE = WM_USER + 2;
+        public const UInt32 EVENT_REQUEST_OBJECT_TRANSFER = WM_USER + 3;
+        public const UInt32 EVENT_PROPERTY_CHANGED = WM_USER + 4;
+        public const UInt32 EVENT_CAPTURE_STATUS = WM_USER + 5;
+
+        public static void* @new(UInt32 size)
+        {
+            return (void*)Marshal.AllocHGlobal((int)size);
+        }
+
+        public static void delete(void* p)
+        {
+            Marshal.FreeHGlobal((IntPtr)p);
+        }
+
+        public static CMocha* ConstructMocha(CMocha* pMocha)
+        {
+            *pMocha = new CMocha();
+            pMocha->m_hState = GCHandle.ToIntPtr(GCHandle.Alloc(new CMochaStandIn(pMocha)));
+            return pMocha;
+        }
+
+        public static void DestroyMocha(CMocha* pMocha)
+        {
+            pMocha->State.Free();
+            GCHandle.FromIntPtr(pMocha->m_hState).Free();
+        }
+
+        public static Int32 InitMocha(CMocha* pMocha, Int32 hWnd)
+        {
+            return 0;
+        }
+
+        public static void UnloadMocha(CMocha* pMocha)
+        {
+        }
+
+        public static UInt32 GetCameraCount(CMocha* pMocha)
+        {
+            return pMocha->State.GetCameraCount();
+        }
+
+        public static CPTPObjectInfo* GetObjectInfo(CMocha* pMocha, UInt32 ulObjHandle)
+        {
+            return null;
+        }
+
+        public static CPTPObjectInfo* RequestObjectInfo(CMocha* pMocha, UInt32 lCam, UInt32 ulObjHandle)
+        {
+            return null;
+        }
+
+        public static Int32 GetImageHeader(CMocha* pMocha, UInt32 lCam, UInt32 ulObjHandle, byte* pBuffer, UInt32 ulBuffSize)
+        {
+            return (Int32)MochaResponse.RES_INVALID_OBJECTHANDLE;
+        }
+
+        public static void UpdateProperty(CMocha* pMocha, UInt32 lCam, UInt16 code)
+        {
+        }
+
+        public static void SetCaptureStatus(CMocha* pMocha, UInt32 lCam, UInt32 status)
+        {
+        }
+    }
+}
