@@ -6,6 +6,8 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
 
 namespace Minoza.TELRIVAN.MochaNET
 {
@@ -153,6 +155,8 @@ namespace Minoza.TELRIVAN.MochaNET
         public string m_strModel;
         public NativeBlock* m_pModel;
         public bool m_bConnected = true;
+        public UInt32 m_uiCaptureStatus;
+        public UInt32 m_uiPictures;
         public Dictionary<MochaProperty, UInt32> m_Values = new Dictionary<MochaProperty, UInt32>();
 
         public CStandInCamera(string model)
@@ -185,8 +189,20 @@ namespace Minoza.TELRIVAN.MochaNET
     {
         const string MODULE = "MochaStandIn";
 
+        // Mono keeps PostMessage and its message enum internal to Windows Forms.
+        static readonly Type s_MsgType = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+        static readonly MethodInfo s_PostMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")
+            .GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null,
+                new Type[] { typeof(IntPtr), s_MsgType, typeof(IntPtr), typeof(IntPtr) }, null);
+
         protected CMocha* m_pMocha;
         protected List<CStandInCamera> m_Cameras = new List<CStandInCamera>();
+        protected IntPtr m_hWnd;
+        protected UInt32 m_hLastObject;
+        // the cameras' objects, the header bytes of each header object, and the fetched infos
+        protected Dictionary<UInt32, CPTPObjectInfo> m_Objects = new Dictionary<UInt32, CPTPObjectInfo>();
+        protected Dictionary<UInt32, byte[]> m_Headers = new Dictionary<UInt32, byte[]>();
+        protected Dictionary<UInt32, IntPtr> m_ObjectInfos = new Dictionary<UInt32, IntPtr>();
 
         public CMochaStandIn(CMocha* pMocha)
         {
@@ -197,6 +213,34 @@ namespace Minoza.TELRIVAN.MochaNET
                 if (model.Trim().Length > 0)
                     m_Cameras.Add(new CStandInCamera(model.Trim()));
             }
+        }
+
+        /// <summary>
+        /// Posts to the window that InitMocha gave, without waiting; nothing before InitMocha or
+        /// after UnloadMocha.
+        /// </summary>
+        protected void Post(UInt32 msg, UInt32 wParam, UInt32 lParam)
+        {
+            if (m_hWnd != IntPtr.Zero)
+                s_PostMessage.Invoke(null, new object[] { m_hWnd, Enum.ToObject(s_MsgType, msg), new IntPtr(wParam), new IntPtr(lParam) });
+        }
+
+        public Int32 InitMocha(Int32 hWnd)
+        {
+            m_hWnd = new IntPtr(hWnd);
+            for (UInt32 lCam = 0; lCam < m_Cameras.Count; lCam++)
+            {
+                if (Camera(lCam).m_bConnected)
+                    Post(Module1.EVENT_DEVICE_ADD, lCam, 0);
+            }
+            return 0;
+        }
+
+        public void UnloadMocha()
+        {
+            m_hWnd = IntPtr.Zero;
+            foreach (CStandInCamera camera in m_Cameras)
+                camera.m_bConnected = false;
         }
 
         public UInt32 GetCameraCount()
@@ -237,6 +281,7 @@ namespace Minoza.TELRIVAN.MochaNET
             if (!Camera(lCam).m_bConnected)
                 return Fail(MochaResponse.RES_NOT_CONNECTED);
             Camera(lCam).m_bConnected = false;
+            Post(Module1.EVENT_DEVICE_REMOVE, lCam, 0);
             return 0;
         }
 
@@ -265,9 +310,97 @@ namespace Minoza.TELRIVAN.MochaNET
             return 0;
         }
 
+        /// <summary>
+        /// A full press or press-and-hold takes a picture: an image object in the format that
+        /// ResolutionMode names, with a thumbnail and a header object of its own.
+        /// </summary>
         public Int32 Capture(UInt32 lCam, UInt32 mode)
         {
-            return Fail(MochaResponse.RES_OPERATION_NOT_SUPPORTED);
+            CStandInCamera camera = Camera(lCam);
+            if (mode > (UInt32)MochaReleaseMode.PRM_PRESS_HOLD)
+                return Fail(MochaResponse.RES_INVALID_PARAMETER);
+            if (!camera.m_bConnected)
+                return Fail(MochaResponse.RES_NOT_CONNECTED);
+            if (mode == (UInt32)MochaReleaseMode.PRM_RELEASE_OFF || mode == (UInt32)MochaReleaseMode.PRM_1ST_REL)
+                return 0;
+            if (camera.m_uiCaptureStatus != 0)
+                return Fail(MochaResponse.RES_DEVICE_BUSY);
+
+            camera.m_uiCaptureStatus = 1;
+            camera.m_uiPictures++;
+            byte[] header = Encoding.ASCII.GetBytes(string.Format("{0} picture {1}", camera.m_strModel, camera.m_uiPictures));
+            UInt32 resolution = Get(lCam, MochaProperty.OP_RESOLUTION_MODE);
+
+            CPTPObjectInfo headerInfo = new CPTPObjectInfo();
+            headerInfo.ObjectCompressedSize = (UInt32)header.Length;
+            UInt32 hHeader = ++m_hLastObject;
+            m_Objects[hHeader] = headerInfo;
+            m_Headers[hHeader] = header;
+
+            CPTPObjectInfo info = new CPTPObjectInfo();
+            info.ObjectFormat = (UInt16)((resolution & (UInt32)MochaResolution.PRM_RESOLUTION_RAW) != 0 ? MochaImageType.IMG_TYPE_RAW
+                : (resolution & (UInt32)MochaResolution.PRM_RESOLUTION_TIFF) != 0 ? MochaImageType.IMG_TYPE_TIFF
+                : MochaImageType.IMG_TYPE_EXIF_JPEG);
+            info.ObjectCompressedSize = (UInt32)header.Length + 4096 * (resolution + Get(lCam, MochaProperty.OP_RESOLUTION_VALUE_SETTING));
+            info.HdrObjectHandle = hHeader;
+            info.ThumbObjectHandle = ++m_hLastObject;
+            UInt32 hImage = ++m_hLastObject;
+            m_Objects[hImage] = info;
+
+            Post(Module1.EVENT_CAPTURE_STATUS, lCam, camera.m_uiPictures);
+            Post(Module1.EVENT_REQUEST_OBJECT_TRANSFER, lCam, hImage);
+            return 0;
+        }
+
+        public void SetCaptureStatus(UInt32 lCam, UInt32 status)
+        {
+            Camera(lCam).m_uiCaptureStatus = status;
+        }
+
+        /// <summary>
+        /// Fetches the object's info, and its header object's, into the cache.
+        /// </summary>
+        public CPTPObjectInfo* RequestObjectInfo(UInt32 lCam, UInt32 handle)
+        {
+            CPTPObjectInfo info;
+            if (!m_Objects.TryGetValue(handle, out info))
+            {
+                Fail(MochaResponse.RES_INVALID_OBJECTHANDLE);
+                return null;
+            }
+            if (info.HdrObjectHandle != 0)
+                RequestObjectInfo(lCam, info.HdrObjectHandle);
+
+            IntPtr pInfo;
+            if (!m_ObjectInfos.TryGetValue(handle, out pInfo))
+                m_ObjectInfos[handle] = pInfo = Marshal.AllocHGlobal(sizeof(CPTPObjectInfo));
+            *(CPTPObjectInfo*)pInfo = info;
+            return (CPTPObjectInfo*)pInfo;
+        }
+
+        public CPTPObjectInfo* GetObjectInfo(UInt32 handle)
+        {
+            IntPtr pInfo;
+            if (m_ObjectInfos.TryGetValue(handle, out pInfo))
+                return (CPTPObjectInfo*)pInfo;
+            Fail(MochaResponse.RES_NO_VALID_OBJECTINFO);
+            return null;
+        }
+
+        /// <summary>
+        /// Copies the image's header bytes into the buffer.
+        /// </summary>
+        public Int32 GetImageHeader(UInt32 lCam, UInt32 handle, byte* pBuffer, UInt32 size)
+        {
+            CPTPObjectInfo info;
+            byte[] header;
+            if (!m_Objects.TryGetValue(handle, out info) || !m_Headers.TryGetValue(info.HdrObjectHandle, out header))
+                return Fail(MochaResponse.RES_INVALID_OBJECTHANDLE);
+            if (size < header.Length)
+                return Fail(MochaResponse.RES_INVALID_BUFFER);
+
+            Marshal.Copy(header, 0, (IntPtr)pBuffer, header.Length);
+            return 0;
         }
 
         /// <summary>
@@ -277,6 +410,8 @@ namespace Minoza.TELRIVAN.MochaNET
         {
             foreach (CStandInCamera camera in m_Cameras)
                 camera.Free();
+            foreach (IntPtr pInfo in m_ObjectInfos.Values)
+                Marshal.FreeHGlobal(pInfo);
             m_pMocha->m_err.m_strMessage.Free();
             m_pMocha->m_err.m_strModule.Free();
             m_pMocha->m_err.m_strFunction.Free();

@@ -39,11 +39,12 @@ namespace Minoza.TELRIVAN.MochaNET
 
         public static Int32 InitMocha(CMocha* pMocha, Int32 hWnd)
         {
-            return 0;
+            return pMocha->State.InitMocha(hWnd);
         }
 
         public static void UnloadMocha(CMocha* pMocha)
         {
+            pMocha->State.UnloadMocha();
         }
 
         public static UInt32 GetCameraCount(CMocha* pMocha)
@@ -53,17 +54,17 @@ namespace Minoza.TELRIVAN.MochaNET
 
         public static CPTPObjectInfo* GetObjectInfo(CMocha* pMocha, UInt32 ulObjHandle)
         {
-            return null;
+            return pMocha->State.GetObjectInfo(ulObjHandle);
         }
 
         public static CPTPObjectInfo* RequestObjectInfo(CMocha* pMocha, UInt32 lCam, UInt32 ulObjHandle)
         {
-            return null;
+            return pMocha->State.RequestObjectInfo(lCam, ulObjHandle);
         }
 
         public static Int32 GetImageHeader(CMocha* pMocha, UInt32 lCam, UInt32 ulObjHandle, byte* pBuffer, UInt32 ulBuffSize)
         {
-            return (Int32)MochaResponse.RES_INVALID_OBJECTHANDLE;
+            return pMocha->State.GetImageHeader(lCam, ulObjHandle, pBuffer, ulBuffSize);
         }
 
         public static void UpdateProperty(CMocha* pMocha, UInt32 lCam, UInt16 code)
@@ -72,6 +73,7 @@ namespace Minoza.TELRIVAN.MochaNET
 
         public static void SetCaptureStatus(CMocha* pMocha, UInt32 lCam, UInt32 status)
         {
+            pMocha->State.SetCaptureStatus(lCam, status);
         }
     }
 }
