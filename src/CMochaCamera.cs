@@ -195,9 +195,10 @@ namespace Minoza.TELRIVAN.MochaNET
         {
             m_lCam = lCam;
             m_pMocha = pMocha;
-            // The list starts null. Until it is assigned, Properties returns null, and
-            // FindProperty, NumProperties and Cleanup need it set to run.
-            m_pProperties = null;
+            // One wrapper for each property descriptor that the native side holds for the camera.
+            m_pProperties = new List<CMochaProperty>();
+            for (UInt32 i = 0; i < pMocha->NumProperties(lCam); i++)
+                m_pProperties.Add(new CMochaProperty(pMocha->Property(lCam, i)));
         }
 
         unsafe void Cleanup()

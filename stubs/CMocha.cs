@@ -29,6 +29,8 @@ namespace Minoza.TELRIVAN.MochaNET
         public Int32 SetWBBias(UInt32 lCam, Int32 RBBias, Int32 GMBias) { return State.SetWBBias(lCam, RBBias, GMBias); }
         public Int32 SelfCleaning(UInt32 lCam) { return State.SelfCleaning(lCam); }
         public Int32 Capture(UInt32 lCam, UInt32 mode) { return State.Capture(lCam, mode); }
+        public UInt32 NumProperties(UInt32 lCam) { return (UInt32)State.Camera(lCam).m_Properties.Count; }
+        public CPTPPropertyBase* Property(UInt32 lCam, UInt32 index) { return (CPTPPropertyBase*)State.Camera(lCam).m_Properties[(int)index]; }
 
         // One getter and one setter a setting, under its MochaProperty code.
         public UInt32 CameraControlMode(UInt32 lCam) { return (UInt32)State.Get(lCam, MochaProperty.OP_GET_CAMERA_CONTROL_MODE); }

@@ -46,6 +46,17 @@ namespace Minoza.TELRIVAN.MochaNET
             return values;
         }
 
+        /// <summary>
+        /// Writes this setting's name and codes into a property descriptor.
+        /// </summary>
+        public unsafe void Fill(CPTPPropertyBase* pProp)
+        {
+            pProp->m_name.m_text.Assign(m_Code.ToString());
+            pProp->m_iOpCode = (Int16)m_Code;
+            pProp->m_iDataType = (Int16)m_DataType;
+            pProp->m_iFormType = (Int16)(m_ValuesEnum != null ? MochaFormType.FORM_FLG_ENUM : MochaFormType.FORM_FLG_NONE);
+        }
+
         public static readonly CSetting[] s_Table =
         {
             new CSetting(MochaProperty.OP_GET_CAMERA_CONTROL_MODE, MochaDataType.DAT_TYPE_UINT32, typeof(MochaCameraControlMode)),
@@ -158,6 +169,8 @@ namespace Minoza.TELRIVAN.MochaNET
         public UInt32 m_uiCaptureStatus;
         public UInt32 m_uiPictures;
         public Dictionary<MochaProperty, UInt32> m_Values = new Dictionary<MochaProperty, UInt32>();
+        // one property descriptor for each setting, in the order of CSetting.s_Table
+        public List<IntPtr> m_Properties = new List<IntPtr>();
 
         public CStandInCamera(string model)
         {
@@ -170,6 +183,18 @@ namespace Minoza.TELRIVAN.MochaNET
             {
                 List<UInt32> values = setting.Values();
                 m_Values[setting.m_Code] = values.Count > 0 ? values[0] : 0;
+
+                CPTPPropertyBase* pProp = (CPTPPropertyBase*)Marshal.AllocHGlobal(sizeof(CPTPPropertyBase));
+                *pProp = new CPTPPropertyBase();
+                setting.Fill(pProp);
+                if (values.Count > 0)
+                {
+                    pProp->m_arrValues._Myfirst = (Int32*)Marshal.AllocHGlobal(values.Count * sizeof(Int32));
+                    pProp->m_arrValues._Mylast = pProp->m_arrValues._Myfirst + values.Count;
+                    for (int i = 0; i < values.Count; i++)
+                        pProp->m_arrValues._Myfirst[i] = (Int32)values[i];
+                }
+                m_Properties.Add((IntPtr)pProp);
             }
             m_Values[MochaProperty.OP_BATTERY_LEVEL] = 100;
             m_Values[MochaProperty.OP_FOCAL_LENGTH] = 5000;
@@ -179,6 +204,12 @@ namespace Minoza.TELRIVAN.MochaNET
         {
             m_pModel->Free();
             Marshal.FreeHGlobal((IntPtr)m_pModel);
+            foreach (IntPtr pProp in m_Properties)
+            {
+                ((CPTPPropertyBase*)pProp)->m_name.m_text.Free();
+                Marshal.FreeHGlobal((IntPtr)((CPTPPropertyBase*)pProp)->m_arrValues._Myfirst);
+                Marshal.FreeHGlobal(pProp);
+            }
         }
     }
 
@@ -261,6 +292,19 @@ namespace Minoza.TELRIVAN.MochaNET
         public void Set(UInt32 lCam, MochaProperty code, UInt32 value)
         {
             Camera(lCam).m_Values[code] = value;
+            Post(Module1.EVENT_PROPERTY_CHANGED, lCam, (UInt32)code);
+        }
+
+        /// <summary>
+        /// Refreshes the camera's descriptor of the property from its setting.
+        /// </summary>
+        public Int32 UpdateProperty(UInt32 lCam, UInt16 code)
+        {
+            int index = Array.FindIndex(CSetting.s_Table, setting => (UInt16)setting.m_Code == code);
+            if (index < 0)
+                return Fail(MochaResponse.RES_PROPERTY_NOT_SUPPORTED);
+            CSetting.s_Table[index].Fill((CPTPPropertyBase*)Camera(lCam).m_Properties[index]);
+            return 0;
         }
 
         /// <summary>

@@ -67,8 +67,9 @@ namespace Minoza.TELRIVAN.MochaNET
             return pMocha->State.GetImageHeader(lCam, ulObjHandle, pBuffer, ulBuffSize);
         }
 
-        public static void UpdateProperty(CMocha* pMocha, UInt32 lCam, UInt16 code)
+        public static Int32 UpdateProperty(CMocha* pMocha, UInt32 lCam, UInt16 code)
         {
+            return pMocha->State.UpdateProperty(lCam, code);
         }
 
         public static void SetCaptureStatus(CMocha* pMocha, UInt32 lCam, UInt32 status)
