@@ -244,7 +244,7 @@ namespace Minoza.TELRIVAN.MochaNET
 				params_.CameraId = lCam;
 				params_.gchMochaNET = m_gchThis;
 	        
-				iRtn = Module1.GetImageHeader(m_pMocha, lCam, ulObjHandle, pBuffer, ulBuffSize);
+				iRtn = Module1.GetImageHeader(m_pMocha, lCam, ulObjHandle, pBuffer, ulBuffSize, &params_);
         
 				// On a nonzero return buff is left unchanged.
 				if (0 == iRtn)

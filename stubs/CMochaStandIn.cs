@@ -432,9 +432,10 @@ namespace Minoza.TELRIVAN.MochaNET
         }
 
         /// <summary>
-        /// Copies the image's header bytes into the buffer.
+        /// Copies the image's header bytes into the buffer in four chunks, and reports the bytes
+        /// copied after each to the CMochaNET that the params' GCHandle holds.
         /// </summary>
-        public Int32 GetImageHeader(UInt32 lCam, UInt32 handle, byte* pBuffer, UInt32 size)
+        public Int32 GetImageHeader(UInt32 lCam, UInt32 handle, byte* pBuffer, UInt32 size, TransferProgressParams* pParams)
         {
             CPTPObjectInfo info;
             byte[] header;
@@ -443,7 +444,15 @@ namespace Minoza.TELRIVAN.MochaNET
             if (size < header.Length)
                 return Fail(MochaResponse.RES_INVALID_BUFFER);
 
-            Marshal.Copy(header, 0, (IntPtr)pBuffer, header.Length);
+            CMochaNET mochaNET = (CMochaNET)pParams->gchMochaNET.Target;
+            int chunk = (header.Length + 3) / 4;
+            for (int copied = 0; copied < header.Length; )
+            {
+                int length = Math.Min(chunk, header.Length - copied);
+                Marshal.Copy(header, copied, (IntPtr)(pBuffer + copied), length);
+                copied += length;
+                mochaNET.FireTransferProgressEvent(pParams->CameraId, (UInt32)copied, (UInt32)header.Length);
+            }
             return 0;
         }
 

@@ -62,9 +62,10 @@ namespace Minoza.TELRIVAN.MochaNET
             return pMocha->State.RequestObjectInfo(lCam, ulObjHandle);
         }
 
-        public static Int32 GetImageHeader(CMocha* pMocha, UInt32 lCam, UInt32 ulObjHandle, byte* pBuffer, UInt32 ulBuffSize)
+        public static Int32 GetImageHeader(CMocha* pMocha, UInt32 lCam, UInt32 ulObjHandle, byte* pBuffer, UInt32 ulBuffSize,
+            TransferProgressParams* pParams)
         {
-            return pMocha->State.GetImageHeader(lCam, ulObjHandle, pBuffer, ulBuffSize);
+            return pMocha->State.GetImageHeader(lCam, ulObjHandle, pBuffer, ulBuffSize, pParams);
         }
 
         public static Int32 UpdateProperty(CMocha* pMocha, UInt32 lCam, UInt16 code)

@@ -71,6 +71,32 @@ namespace MochaNET.Tests
         }
 
         [Fact]
+        public void GetImageHeaderReportsTransferProgress()
+        {
+            using (CMochaNET mocha = StandIn.Open("E-1,E-300"))
+            {
+                List<CMochaNETEventArgs> images = new List<CMochaNETEventArgs>();
+                List<CMochaNETEventArgs> progress = new List<CMochaNETEventArgs>();
+                mocha.ImageReadyEvent += (sender, e) => images.Add(e);
+                mocha.TransferProgressEvent += (sender, e) => progress.Add(e);
+                mocha.InitMocha();
+                mocha.CameraCount();
+                mocha.Cameras[1].Capture((int)MochaReleaseMode.PRM_2ND_REL);
+                Assert.True(StandIn.Pump(() => images.Count == 1));
+                uint headerSize = mocha.ImageHeaderSize(images[0].ObjectHandle);
+
+                mocha.GetImageHeader(1, images[0].ObjectHandle, new byte[headerSize], headerSize);
+
+                Assert.True(progress.Count > 1);
+                for (int i = 1; i < progress.Count; i++)
+                    Assert.True(progress[i].Bytes > progress[i - 1].Bytes);
+                Assert.All(progress, e => Assert.Equal(1u, e.Camera));
+                Assert.Equal(headerSize, progress[progress.Count - 1].Bytes);
+                Assert.Equal(headerSize, progress[progress.Count - 1].TotalBytes);
+            }
+        }
+
+        [Fact]
         public void NextCaptureWaitsForTheCaptureStatusMessage()
         {
             using (CMochaNET mocha = StandIn.Open("E-1"))
