@@ -12,38 +12,29 @@ using System.Windows.Forms;
 namespace Minoza.TELRIVAN.MochaNET
 {
     /// <summary>
-    /// One setting of a simulated camera: its code, its data type and the enum that lists its
-    /// values, or null where no enum does.
+    /// One setting of a simulated camera: its code, its data type and the values that its enum
+    /// lists (none where no enum is given).
     /// </summary>
     internal class CSetting
     {
         public MochaProperty m_Code;
         public MochaDataType m_DataType;
-        public Type m_ValuesEnum;
+        // the enum's values, in its order and without repeats, as 4-byte values
+        public List<UInt32> m_Values = new List<UInt32>();
 
         public CSetting(MochaProperty code, MochaDataType dataType, Type valuesEnum)
         {
             m_Code = code;
             m_DataType = dataType;
-            m_ValuesEnum = valuesEnum;
-        }
-
-        /// <summary>
-        /// The values the enum lists, in its order and without repeats, as 4-byte values.
-        /// </summary>
-        public List<UInt32> Values()
-        {
-            List<UInt32> values = new List<UInt32>();
-            if (m_ValuesEnum != null)
+            if (valuesEnum != null)
             {
-                foreach (FieldInfo field in m_ValuesEnum.GetFields(BindingFlags.Public | BindingFlags.Static))
+                foreach (FieldInfo field in valuesEnum.GetFields(BindingFlags.Public | BindingFlags.Static))
                 {
                     UInt32 value = unchecked((UInt32)Convert.ToInt64(field.GetRawConstantValue()));
-                    if (!values.Contains(value))
-                        values.Add(value);
+                    if (!m_Values.Contains(value))
+                        m_Values.Add(value);
                 }
             }
-            return values;
         }
 
         /// <summary>
@@ -54,7 +45,7 @@ namespace Minoza.TELRIVAN.MochaNET
             pProp->m_name.m_text.Assign(m_Code.ToString());
             pProp->m_iOpCode = (Int16)m_Code;
             pProp->m_iDataType = (Int16)m_DataType;
-            pProp->m_iFormType = (Int16)(m_ValuesEnum != null ? MochaFormType.FORM_FLG_ENUM : MochaFormType.FORM_FLG_NONE);
+            pProp->m_iFormType = (Int16)(m_Values.Count > 0 ? MochaFormType.FORM_FLG_ENUM : MochaFormType.FORM_FLG_NONE);
         }
 
         public static readonly CSetting[] s_Table =
@@ -181,7 +172,7 @@ namespace Minoza.TELRIVAN.MochaNET
 
             foreach (CSetting setting in CSetting.s_Table)
             {
-                List<UInt32> values = setting.Values();
+                List<UInt32> values = setting.m_Values;
                 m_Values[setting.m_Code] = values.Count > 0 ? values[0] : 0;
 
                 CPTPPropertyBase* pProp = (CPTPPropertyBase*)Marshal.AllocHGlobal(sizeof(CPTPPropertyBase));
