@@ -297,7 +297,8 @@ namespace Minoza.TELRIVAN.MochaNET
 					handle = (uint)pObjectInfo->HdrObjectHandle;
 					ptr = Module1.GetObjectInfo(m_pMocha, handle);
 					pObjectInfo = ptr;
-					return (uint)pObjectInfo->ObjectCompressedSize;
+					if (null != pObjectInfo)
+						return (uint)pObjectInfo->ObjectCompressedSize;
 				}
 			}
         
@@ -422,6 +423,8 @@ namespace Minoza.TELRIVAN.MochaNET
 			{
 				CPTPObjectInfo* pObjectInfo =
 					Module1.RequestObjectInfo(m_pMocha, lCam, ulObjHandle);
+				if (null == pObjectInfo)
+					return;
 
 				t = pObjectInfo->ObjectFormat;
 				// Only objects whose format is one of these codes and that have a thumbnail raise

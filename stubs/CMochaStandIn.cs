@@ -398,6 +398,11 @@ namespace Minoza.TELRIVAN.MochaNET
         public CPTPObjectInfo* RequestObjectInfo(UInt32 lCam, UInt32 handle)
         {
             CPTPObjectInfo info;
+            if (!Camera(lCam).m_bConnected)
+            {
+                Fail(MochaResponse.RES_NOT_CONNECTED);
+                return null;
+            }
             if (!m_Objects.TryGetValue(handle, out info))
             {
                 Fail(MochaResponse.RES_INVALID_OBJECTHANDLE);

@@ -67,6 +67,10 @@ namespace MochaNET.Tests
                 byte[] header = new byte[headerSize];
                 Assert.Equal(0, mocha.GetImageHeader(0, image.ObjectHandle, header, headerSize));
                 Assert.StartsWith("E-1", Encoding.ASCII.GetString(header));
+
+                // other objects, such as the image's header, have no header object of their own
+                for (uint handle = 1; handle < image.ObjectHandle; handle++)
+                    Assert.Equal(8213u, mocha.ImageHeaderSize(handle));
             }
         }
 
@@ -142,6 +146,14 @@ namespace MochaNET.Tests
                 mocha.Cameras[0].Capture((int)MochaReleaseMode.PRM_2ND_REL);
                 Assert.Equal((int)MochaResponse.RES_INVALID_PARAMETER, mocha.GetLastMochaError().ErrorCode());
                 Assert.True(StandIn.Pump(() => images == 1));
+
+                // an image whose camera is gone before its transfer message arrives is dropped
+                bool detached = false;
+                mocha.DeviceDetachEvent += (sender, e) => detached = true;
+                mocha.Cameras[0].Capture((int)MochaReleaseMode.PRM_2ND_REL);
+                mocha.Cameras[0].Disconnect();
+                Assert.True(StandIn.Pump(() => detached));
+                Assert.Equal(1, images);
             }
         }
     }

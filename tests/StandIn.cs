@@ -13,6 +13,17 @@ namespace MochaNET.Tests
     static class StandIn
     {
         /// <summary>
+        /// What a message handler threw. The message loop hands it to Application.ThreadException
+        /// and goes on, so Pump throws it again.
+        /// </summary>
+        static Exception s_Thrown;
+
+        static StandIn()
+        {
+            Application.ThreadException += (sender, e) => s_Thrown = e.Exception;
+        }
+
+        /// <summary>
         /// A CMochaNET whose stand-in simulates one camera for each comma-separated model.
         /// </summary>
         public static CMochaNET Open(string models)
@@ -29,6 +40,10 @@ namespace MochaNET.Tests
             Stopwatch watch = Stopwatch.StartNew();
             while (!until() && watch.ElapsedMilliseconds < 2000)
                 Application.DoEvents();
+            Exception thrown = s_Thrown;
+            s_Thrown = null;
+            if (thrown != null)
+                throw new InvalidOperationException("A message handler threw.", thrown);
             return until();
         }
     }
