@@ -22,7 +22,7 @@ namespace Minoza.TELRIVAN.MochaNET
 		    UInt16 F = m_FNumber;
 		    StringBuilder s = new StringBuilder();
 		    // Prints the whole part, a dot, then the remainder, so 280 gives "2.80".
-		    s.AppendFormat("{0}.{1}", F / 100, F % 100);
+		    s.AppendFormat("{0}.{1:00}", F / 100, F % 100);
 		    return s.ToString();
 	    }
 
