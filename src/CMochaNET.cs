@@ -276,7 +276,7 @@ namespace Minoza.TELRIVAN.MochaNET
 			}
 
 			// This failure value is shared with ImageHeaderSize and ImageType.
-			return 8213u;
+			return (uint)MochaResponse.RES_NO_VALID_OBJECTINFO;
 		}
 		/// <summary>
 		/// Extracts the image header size from <b>CPTPObjectInfo</b> structure.
@@ -302,7 +302,7 @@ namespace Minoza.TELRIVAN.MochaNET
 				}
 			}
         
-			return 8213u;
+			return (uint)MochaResponse.RES_NO_VALID_OBJECTINFO;
 		}
 		/// <summary>
 		/// Retrieves the image type from the image object
@@ -321,7 +321,7 @@ namespace Minoza.TELRIVAN.MochaNET
 				}
 			}
 
-			return 8213;
+			return (ushort)MochaResponse.RES_NO_VALID_OBJECTINFO;
 
 		}
 		/// <summary>
@@ -429,12 +429,12 @@ namespace Minoza.TELRIVAN.MochaNET
 				t = pObjectInfo->ObjectFormat;
 				// Only objects whose format is one of these codes and that have a thumbnail raise
 				// ImageReadyEvent; every other object is dropped without notice.
-				if ((t == 0x3801) ||
+				if ((t == (int)MochaImageType.IMG_TYPE_EXIF_JPEG) ||
 					(t == 0x3802) ||
 					(t == 0x3808) ||
-					(t == 0x380D) ||
+					(t == (int)MochaImageType.IMG_TYPE_TIFF) ||
 					(t == 0x380E) ||
-					(t == 0xB801))
+					(t == (int)MochaImageType.IMG_TYPE_RAW))
 				{
 					if (0 != pObjectInfo->ThumbObjectHandle)
 					{

@@ -70,7 +70,7 @@ namespace MochaNET.Tests
 
                 // other objects, such as the image's header, have no header object of their own
                 for (uint handle = 1; handle < image.ObjectHandle; handle++)
-                    Assert.Equal(8213u, mocha.ImageHeaderSize(handle));
+                    Assert.Equal((uint)MochaResponse.RES_NO_VALID_OBJECTINFO, mocha.ImageHeaderSize(handle));
             }
         }
 
@@ -131,9 +131,9 @@ namespace MochaNET.Tests
                 mocha.InitMocha();
                 mocha.CameraCount();
 
-                Assert.Equal(8213u, mocha.ImageFileSize(999));
-                Assert.Equal(8213u, mocha.ImageHeaderSize(999));
-                Assert.Equal(8213, mocha.ImageType(999));
+                Assert.Equal((uint)MochaResponse.RES_NO_VALID_OBJECTINFO, mocha.ImageFileSize(999));
+                Assert.Equal((uint)MochaResponse.RES_NO_VALID_OBJECTINFO, mocha.ImageHeaderSize(999));
+                Assert.Equal((ushort)MochaResponse.RES_NO_VALID_OBJECTINFO, mocha.ImageType(999));
                 byte[] buffer = { 1, 2, 3, 4 };
                 Assert.Equal((int)MochaResponse.RES_INVALID_OBJECTHANDLE, mocha.GetImageHeader(0, 999, buffer, 4));
                 Assert.Equal(new byte[] { 1, 2, 3, 4 }, buffer);
