@@ -19,10 +19,9 @@ namespace Minoza.TELRIVAN.MochaNET
 
         public override string ToString()
         {	
-		    UInt16 F = m_FNumber;
 		    StringBuilder s = new StringBuilder();
 		    // Prints the whole part, a dot, then the remainder, so 280 gives "2.80".
-		    s.AppendFormat("{0}.{1:00}", F / 100, F % 100);
+		    s.AppendFormat("{0}.{1:00}", m_FNumber / 100, m_FNumber % 100);
 		    return s.ToString();
 	    }
 

@@ -142,11 +142,8 @@ namespace Minoza.TELRIVAN.MochaNET
         {
             // Name and codes are copied now and not refreshed later. Only the stored pointer keeps
             // tracking the native object.
-            PropertyName* pName = &pProp->m_name;
             // Copies characters up to the terminating null into a managed string.
-            string sName = new string(pName->c_str());
-
-            m_strName = sName;
+            m_strName = new string(pProp->m_name.c_str());
             m_iOpCode = pProp->m_iOpCode;
             m_iDataType = pProp->m_iDataType;
             m_iFormType = pProp->m_iFormType;

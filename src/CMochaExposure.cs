@@ -19,9 +19,8 @@ namespace Minoza.TELRIVAN.MochaNET
 		    // The high word is the numerator and the low word the denominator of the time in
 		    // seconds.
 		    UInt16 low, high;
-            UInt32 ss = m_ShutterSpeed;
-            high = (UInt16)(ss >> 16);
-            low = (UInt16)(ss & (UInt32)0x0000FFFF);
+            high = (UInt16)(m_ShutterSpeed >> 16);
+            low = (UInt16)(m_ShutterSpeed & 0x0000FFFF);
 
 		    // A denominator of 10 is tested first, so 25/10 prints "2.5 sec." and 10/10 prints
 		    // "1.0 sec.". A numerator of 10 turns 10/40 into "1/4.0 sec.".

@@ -44,7 +44,7 @@ namespace Minoza.TELRIVAN.MochaNET
 			finally
 			{
 				if (!constructed)
-					Module1.delete((void*)pMocha);
+					Module1.delete(pMocha);
 			}
 			m_pMocha = pConstructed;
 
@@ -190,8 +190,7 @@ namespace Minoza.TELRIVAN.MochaNET
 		{
 			// The pointer addresses memory inside m_pMocha at a fixed byte offset, so it is only
 			// valid until Dispose deletes that object.
-			CMochaNETError err = new CMochaNETError((CMochaError*)((byte*)m_pMocha + 52));
-			return err;
+			return new CMochaNETError((CMochaError*)((byte*)m_pMocha + 52));
 		}
 		/// <summary>
 		/// Enumerates the currently connected cameras
@@ -264,14 +263,12 @@ namespace Minoza.TELRIVAN.MochaNET
 		/// <returns>The size of the object in bytes or an error code on failure.</returns>
 		public uint ImageFileSize(uint ulObjHandle)
 		{
-			CPTPObjectInfo poi;
 			unsafe
 			{
-				CPTPObjectInfo* ptr = Module1.GetObjectInfo(m_pMocha, ulObjHandle);
-				if (null != ptr)
+				CPTPObjectInfo* pObjectInfo = Module1.GetObjectInfo(m_pMocha, ulObjHandle);
+				if (null != pObjectInfo)
 				{
-					poi = *ptr;
-					return (uint)poi.ObjectCompressedSize;
+					return pObjectInfo->ObjectCompressedSize;
 				}
 			}
 
@@ -287,18 +284,14 @@ namespace Minoza.TELRIVAN.MochaNET
 		{
 			unsafe
 			{
-				uint handle;
-				CPTPObjectInfo* ptr = Module1.GetObjectInfo(m_pMocha, ulObjHandle);
-				if (null != ptr)
+				CPTPObjectInfo* pObjectInfo = Module1.GetObjectInfo(m_pMocha, ulObjHandle);
+				if (null != pObjectInfo)
 				{
-					CPTPObjectInfo* pObjectInfo = ptr;
 					// The header is its own object, so a second lookup through HdrObjectHandle is
 					// needed to get its size.
-					handle = (uint)pObjectInfo->HdrObjectHandle;
-					ptr = Module1.GetObjectInfo(m_pMocha, handle);
-					pObjectInfo = ptr;
+					pObjectInfo = Module1.GetObjectInfo(m_pMocha, pObjectInfo->HdrObjectHandle);
 					if (null != pObjectInfo)
-						return (uint)pObjectInfo->ObjectCompressedSize;
+						return pObjectInfo->ObjectCompressedSize;
 				}
 			}
         
@@ -313,10 +306,9 @@ namespace Minoza.TELRIVAN.MochaNET
 		{
 			unsafe
 			{
-				CPTPObjectInfo* ptr = Module1.GetObjectInfo(m_pMocha, ulObjHandle);
-				if (null != ptr)
+				CPTPObjectInfo* pObjectInfo = Module1.GetObjectInfo(m_pMocha, ulObjHandle);
+				if (null != pObjectInfo)
 				{
-					CPTPObjectInfo* pObjectInfo = ptr;
 					return pObjectInfo->ObjectFormat;
 				}
 			}
@@ -497,7 +489,7 @@ namespace Minoza.TELRIVAN.MochaNET
 					// The native object is destroyed before its memory is deleted; setting the
 					// field to null makes a second Dispose skip this block.
 					Module1.DestroyMocha(pMocha);
-					Module1.delete((void*)pMocha);
+					Module1.delete(pMocha);
 					m_pMocha = null;
 				}
 				// IsAllocated guards against freeing the handle twice.

@@ -18,17 +18,12 @@ namespace Minoza.TELRIVAN.MochaNET
         {
             // Reads the first four bytes of the native struct as the code, so the code must stay
             // at offset zero.
-            m_ErrorCode = *((Int32*)err + 0);
+            m_ErrorCode = *(Int32*)err;
 
-            NativeBlock* pMessage = &err->m_strMessage;
             // Each text is copied up to its terminating null.
-            m_strMessage = new string(pMessage->c_str());
-
-            NativeBlock* pModule = &err->m_strModule;
-            m_strModule = new string(pModule->c_str());
-
-            NativeBlock* pFunction = &err->m_strFunction;
-            m_strFunction = new string(pFunction->c_str());
+            m_strMessage = new string(err->m_strMessage.c_str());
+            m_strModule = new string(err->m_strModule.c_str());
+            m_strFunction = new string(err->m_strFunction.c_str());
         }
 
         public Int32 ErrorCode()
