@@ -67,17 +67,17 @@ namespace Minoza.TELRIVAN.MochaNET
 		/// <summary>
 		/// Raises the DeviceAttachEvent
 		/// </summary>
-		/// <param name="value0">Sender object</param>
-		/// <param name="value1">Event args
+		/// <param name="sender">Sender object</param>
+		/// <param name="pArgs">Event args
 		/// <seealso cref="CMochaNETEventArgs"/>
 		/// </param>
-		protected void raise_DeviceAttachEvent(object value0, CMochaNETEventArgs value1)
+		protected void raise_DeviceAttachEvent(object sender, CMochaNETEventArgs pArgs)
 		{
 			// Copying to a local first means a handler removed on another thread cannot null the
 			// field between the check and the call.
 			DeviceAttachDelegate eventDelegate = m_deviceAttach;
 			if (eventDelegate != null)
-				eventDelegate(value0, value1);
+				eventDelegate(sender, pArgs);
 		}
 
 		public event DeviceDetachDelegate DeviceDetachEvent
@@ -90,16 +90,16 @@ namespace Minoza.TELRIVAN.MochaNET
 		/// <summary>
 		/// Raises the DeviceDetachEvent
 		/// </summary>
-		/// <param name="value0">Sender object</param>
-		/// <param name="value1">
+		/// <param name="sender">Sender object</param>
+		/// <param name="pArgs">
 		/// Event args
 		/// <seealso cref="CMochaNETEventArgs"/>
 		/// </param>
-		protected void raise_DeviceDetachEvent(object value0, CMochaNETEventArgs value1)
+		protected void raise_DeviceDetachEvent(object sender, CMochaNETEventArgs pArgs)
 		{
 			DeviceDetachDelegate eventDelegate = m_deviceDetach;
 			if (eventDelegate != null)
-				eventDelegate(value0, value1);
+				eventDelegate(sender, pArgs);
 		}
 
 		public event ImageReadyDelegate ImageReadyEvent
@@ -112,14 +112,14 @@ namespace Minoza.TELRIVAN.MochaNET
 		/// <summary>
 		/// Raises the ImageReadyEvent
 		/// </summary>
-		/// <param name="value0">Sender object</param>
-		/// <param name="value1">Event args
+		/// <param name="sender">Sender object</param>
+		/// <param name="pArgs">Event args
 		/// <seealso cref="CMochaNETEventArgs"/></param>
-		protected void raise_ImageReadyEvent(object value0, CMochaNETEventArgs value1)
+		protected void raise_ImageReadyEvent(object sender, CMochaNETEventArgs pArgs)
 		{
 			ImageReadyDelegate eventDelegate = m_imageReady;
 			if (eventDelegate != null)
-				eventDelegate(value0, value1);
+				eventDelegate(sender, pArgs);
 		}
 
 		public event TransferProgressDelegate TransferProgressEvent
@@ -132,14 +132,14 @@ namespace Minoza.TELRIVAN.MochaNET
 		/// <summary>
 		/// Raises the TransferProgressEvent
 		/// </summary>
-		/// <param name="value0">Sender object</param>
-		/// <param name="value1">Event args
+		/// <param name="sender">Sender object</param>
+		/// <param name="pArgs">Event args
 		/// <seealso cref="CMochaNETEventArgs"/></param>
-		protected void raise_TransferProgressEvent(object value0, CMochaNETEventArgs value1)
+		protected void raise_TransferProgressEvent(object sender, CMochaNETEventArgs pArgs)
 		{
 			TransferProgressDelegate eventDelegate = m_transferProgress;
 			if (eventDelegate != null)
-				eventDelegate(value0, value1);
+				eventDelegate(sender, pArgs);
 		}
 
 		public event PropertyChangedDelegate PropertyChangedEvent
@@ -152,14 +152,14 @@ namespace Minoza.TELRIVAN.MochaNET
 		/// <summary>
 		/// Raises the PropertyChangedEvent
 		/// </summary>
-		/// <param name="value0">Sender object</param>
-		/// <param name="value1">Event args
+		/// <param name="sender">Sender object</param>
+		/// <param name="pArgs">Event args
 		/// <seealso cref="CMochaNETEventArgs"/></param>
-		protected void raise_PropertyChangedEvent(object value0, CMochaNETEventArgs value1)
+		protected void raise_PropertyChangedEvent(object sender, CMochaNETEventArgs pArgs)
 		{
 			PropertyChangedDelegate eventDelegate = m_propertyChanged;
 			if (eventDelegate != null)
-				eventDelegate(value0, value1);
+				eventDelegate(sender, pArgs);
 		}
 		/// <summary>
 		/// Initializes the MochaNET library
@@ -226,7 +226,7 @@ namespace Minoza.TELRIVAN.MochaNET
 			get { return m_pCameras; }
 		}
 		/// <summary>
-		/// Allocates the buffer and copies the thumbnail into it.
+		/// Copies the image header of the object into buff.
 		/// </summary>
 		public int GetImageHeader(uint lCam, uint ulObjHandle, byte[] buff, uint ulBuffSize)
 		{
@@ -408,7 +408,7 @@ namespace Minoza.TELRIVAN.MochaNET
 					"\tCamera {0}\n" +
 					"\tObjHandle 0x{1:X}.",
 					lCam, ulObjHandle));
-			int t;
+			int format;
 			CMochaNETEventArgs ea;
 
 			unsafe
@@ -418,15 +418,15 @@ namespace Minoza.TELRIVAN.MochaNET
 				if (null == pObjectInfo)
 					return;
 
-				t = pObjectInfo->ObjectFormat;
+				format = pObjectInfo->ObjectFormat;
 				// Only objects whose format is one of these codes and that have a thumbnail raise
 				// ImageReadyEvent; every other object is dropped without notice.
-				if ((t == (int)MochaImageType.IMG_TYPE_EXIF_JPEG) ||
-					(t == 0x3802) ||
-					(t == 0x3808) ||
-					(t == (int)MochaImageType.IMG_TYPE_TIFF) ||
-					(t == 0x380E) ||
-					(t == (int)MochaImageType.IMG_TYPE_RAW))
+				if ((format == (int)MochaImageType.IMG_TYPE_EXIF_JPEG) ||
+					(format == 0x3802) ||
+					(format == 0x3808) ||
+					(format == (int)MochaImageType.IMG_TYPE_TIFF) ||
+					(format == 0x380E) ||
+					(format == (int)MochaImageType.IMG_TYPE_RAW))
 				{
 					if (0 != pObjectInfo->ThumbObjectHandle)
 					{
@@ -448,21 +448,21 @@ namespace Minoza.TELRIVAN.MochaNET
 		public void PropertyChangedMsgHandler(uint lCam, uint ulProperty)
 		{
 			CMochaNETEventArgs ea = new CMochaNETEventArgs();
-			ushort t;
+			ushort opCode;
 
 			PropertyChangedDelegate eventDelegate;
 
 			// Only the low 16 bits of the property code are kept.
-			t = (ushort)ulProperty;
+			opCode = (ushort)ulProperty;
 
 			// The native update runs before the lookup, so handlers see the property after
 			// UpdateProperty has run.
-			Module1.UpdateProperty(m_pMocha, lCam, t);
+			Module1.UpdateProperty(m_pMocha, lCam, opCode);
 
 			ea.Camera = lCam;
 			// CameraCount must have been called and lCam must be below its result, or the indexer
 			// throws ArgumentOutOfRangeException.
-			ea.Property = m_pCameras[(int)lCam].FindProperty(t);
+			ea.Property = m_pCameras[(int)lCam].FindProperty(opCode);
 
 			eventDelegate = m_propertyChanged;
 			if (eventDelegate != null)
